@@ -118,7 +118,7 @@ namespace 弹簧设计
                 switch (Para.Cycle)
                 {
                     case 0:
-                        if (材料数据.MaterialType[Para.Material].IndexOf("不锈钢丝") != -1 || 材料数据.MaterialType[Para.Material].IndexOf("硅青铜") != -1)
+                        if (材料数据.MaterialType[Para.Material].IndexOf("不锈") != -1 || 材料数据.MaterialType[Para.Material].IndexOf("硅青铜") != -1)
                         {
                             TaoTao = 0.35 * Para.Rm;
                         }
@@ -424,7 +424,7 @@ namespace 弹簧设计
                             {
                                 // The stress equation is solved for D with d fixed, and the loop
                                 // repeats until C settles.
-                                D = (Math.Pow(d, 3) * Math.PI * Para.TaoP / (8 * K * Para.F2));
+                                D = (Math.Pow(d, 3) * Math.PI * Para.TaoP / (8 * K * F));
                                 Spring_D_Round(ref D, Para.Round_D, Para.Round_D_Y);
                                 Set_C(ref C, d);
                                 if (C == C_old)
@@ -465,7 +465,7 @@ namespace 弹簧设计
                         {
                             while (true)
                             {
-                                D = (Math.Pow(d, 3) * Math.PI * Para.TaoP / (8 * K * Para.F2));
+                                D = (Math.Pow(d, 3) * Math.PI * Para.TaoP / (8 * K * F));
                                 Spring_D_Round(ref D, Para.Round_D, Para.Round_D_Y);
                                 Set_C(ref C, d);
                                 if (C == C_old)

@@ -306,7 +306,7 @@ namespace 弹簧设计
                             double C_old = C;
                             while (true)
                             {
-                                D = Math.Pow(d, 3) * Math.PI * Para.TaoP / (8 * K * Para.F2);
+                                D = Math.Pow(d, 3) * Math.PI * Para.TaoP / (8 * K * F);
                                 HelicalSpring.Spring_D_Round(ref D,Para.Round_D,Para.Round_D_Y);
                                 Set_C(ref C, d);
                                 if (C == C_old)
@@ -361,7 +361,7 @@ namespace 弹簧设计
 
                             while (true)
                             {
-                                D = Math.Pow(d, 3) * Math.PI * Para.TaoP / (8 * K * Para.F2);
+                                D = Math.Pow(d, 3) * Math.PI * Para.TaoP / (8 * K * F);
                                 HelicalSpring.Spring_D_Round(ref D,Para.Round_D,Para.Round_D_Y);
                                 Set_C(ref C, d);
                                 if (C == C_old)
@@ -444,9 +444,9 @@ namespace 弹簧设计
 			}
 			if ((Para.Head_L == 7 || Para.Head_L == 8 || Para.Head_R == 7 || Para.Head_R == 8))
 			{
-				// A case-7 end needs nl·d ≥ (D−De)/2, otherwise the square root in its free-length
-				// term is NaN.
-				if (Para.nl * Para.d < (Para.D - Para.De) / 2)
+				// A case-7 end needs nl·d (nr·d on the right) ≥ (D−De)/2, otherwise the square root
+				// in its free-length term is NaN.
+				if ((Para.Head_L == 7 || Para.Head_L == 8) && Para.nl * Para.d < (Para.D - Para.De) / 2 || (Para.Head_R == 7 || Para.Head_R == 8) && Para.nr * Para.d < (Para.D - Para.De) / 2)
 					Para.INFO += "弹簧末端中径和无效圈数与弹簧中径不匹配！" + Environment.NewLine;
 			}
             // An unset hook diameter defaults to the mean coil diameter.
@@ -791,7 +791,7 @@ namespace 弹簧设计
                     // Cycle code 0 means infinite life; stainless and silicon-bronze wire get the
                     // lower 0.35·Rm limit.
                     case 0:   //无限
-                        if (材料数据.MaterialType[Para.Material].IndexOf("不锈钢丝")!=-1 || 材料数据.MaterialType[Para.Material].IndexOf("硅青铜")!=-1)
+                        if (材料数据.MaterialType[Para.Material].IndexOf("不锈")!=-1 || 材料数据.MaterialType[Para.Material].IndexOf("硅青铜")!=-1)
                             Tao_Lim = 0.35 * Para.Rm;
                         else
                             Tao_Lim = 0.45 * Para.Rm;

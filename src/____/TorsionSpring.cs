@@ -83,7 +83,7 @@ namespace 弹簧设计
             {
                 return 1;
             }
-            return (4 * C * C - C - 1) / (4 * C * C * (C - 1));
+            return (4 * C * C - C - 1) / (4 * C * (C - 1));
         }
         protected double Calc_n(double d, double D)
         {
@@ -685,7 +685,7 @@ namespace 弹簧设计
             //平列弹簧中每组有效圈数两边应各不少于3圈
             if (3 == Para.Head)
             {
-                if (Para.n < 6)
+                if (Para.n < 3)
                 {
                     Para.INFO += "平列双扭弹簧两边有效圈数应各不少于3圈！" + Environment.NewLine;
                 }
