@@ -114,7 +114,7 @@ namespace 弹簧设计
                         // entry for thickness p of size j is at j*3+p.
                         Para.BS_Para.t = t[j * 3 + p];//每个类型通常是对应三个厚度
                         Para.BS_Para.tp = tp[j * 3 + p];
-                        if (Para.Head && tp[j] <= 0)//开了锥坯,如果还搜不到，就换个系列吧
+                        if (Para.Head && tp[j * 3 + p] <= 0)//开了锥坯,如果还搜不到，就换个系列吧
                         {
                             //开了锥坯，却搜到不厚度相等的碟簧，肯定不行啊
                             if (0 != p) break;
@@ -274,7 +274,7 @@ namespace 弹簧设计
                     {
                         Para.BS_Para.t = t[j * 3 + p];//每个类型通常是对应三个厚度
                         Para.BS_Para.tp = tp[j * 3 + p];
-                        if (Para.Head && tp[j] <= 0)//开了锥坯，如果还搜不到，就换个系列吧
+                        if (Para.Head && tp[j * 3 + p] <= 0)//开了锥坯，如果还搜不到，就换个系列吧
                         {
                             if (0 != p) break;//开了锥坯，却搜不到碟簧，肯定不行啊
                             else
@@ -578,7 +578,7 @@ namespace 弹簧设计
                         Para.INFO += "缺少工作参数！" + Environment.NewLine;
                         return false;
                     }
-                    Para.n = (int)Math.Ceiling(Para.F2 / Para.BS_Para.F75 * 1.15);
+                    Para.n = (int)Math.Ceiling(Para.F2 / (Para.BS_Para.F75 * 1.15));
                     Friction();
                     CalcK();
                     Para.i = (int)Math.Ceiling(Para.S2 / CalcS_By_F(Para.F2, true, true));
