@@ -227,10 +227,10 @@ namespace 弹簧设计
             // Per ring, the bmax annulus over hh less half the band between the bmin and bmax
             // diameters. The total is multiplied by n because each pair holds one outer and one
             // inner ring.
-            Para.V = Math.PI * (Math.Pow(Para.D1, 2) - Math.Pow(Para.D1 - Para.b1max, 2)) * Para.hh / 4;//倒角
-            Para.V += Math.PI * (Math.Pow(Para.d2 + Para.b2max, 2) - Math.Pow(Para.d2, 2)) * Para.hh / 4;
-            Para.V -= Math.PI * (Math.Pow(Para.D1 - Para.b1min, 2) - Math.Pow(Para.D1 - Para.b1max, 2)) * Para.hh / 8;
-            Para.V -= Math.PI * (Math.Pow(Para.d2 + Para.b2max, 2) - Math.Pow(Para.d2 + Para.b2min, 2)) * Para.hh / 8;
+            Para.V = Math.PI * (Math.Pow(Para.D1, 2) - Math.Pow(Para.D1 - 2 * Para.b1max, 2)) * Para.hh / 4;//倒角
+            Para.V += Math.PI * (Math.Pow(Para.d2 + 2 * Para.b2max, 2) - Math.Pow(Para.d2, 2)) * Para.hh / 4;
+            Para.V -= Math.PI * (Math.Pow(Para.D1 - 2 * Para.b1min, 2) - Math.Pow(Para.D1 - 2 * Para.b1max, 2)) * Para.hh / 8;
+            Para.V -= Math.PI * (Math.Pow(Para.d2 + 2 * Para.b2max, 2) - Math.Pow(Para.d2 + 2 * Para.b2min, 2)) * Para.hh / 8;
             Para.V *= Para.n;//体积
             Para.m = Para.Rou * Para.V / 1000;//质量
 

@@ -48,7 +48,7 @@ namespace 弹簧设计
                 else
                 {
                     if (Para.h > 0 && Para.F > 0 && Para.Sy > 0) { CalType = 1; return true; }
-                    else if (Para.L > 0 && Para.F > 0 && Para.Sy > 0) { CalType = 3; return true; }
+                    else if (Para.L > 0 && Para.F > 0 && Para.Sy > 0) { CalType = 4; return true; }
                     else if (Para.L > 0 && Para.h > 0 && Para.Sy > 0) { CalType = 5; return true; }
                     else if (Para.L > 0 && Para.h > 0 && Para.F > 0) { CalType = 6; return true; }
                     Para.INFO = "只能有一个未知参数！";
@@ -73,8 +73,8 @@ namespace 弹簧设计
                 else
                 {
                     if (Para.h > 0 && Para.n > 0 && Para.F > 0 && Para.Sy > 0) { CalType = 1; return true; }
-                    else if (Para.L > 0 && Para.n > 0 && Para.F > 0 && Para.Sy > 0) { CalType = 3; return true; }
-                    else if (Para.L > 0 && Para.h > 0 && Para.n > 0 && Para.F > 0 && Para.Sy > 0) { CalType = 0; return true; }
+                    else if (Para.L > 0 && Para.n > 0 && Para.F > 0 && Para.Sy > 0) { CalType = 4; return true; }
+                    else if (Para.L > 0 && Para.h > 0 && Para.F > 0 && Para.Sy > 0) { CalType = 0; return true; }
                     else if (Para.L > 0 && Para.h > 0 && Para.n > 0 && Para.Sy > 0) { CalType = 5; return true; }
                     else if (Para.L > 0 && Para.h > 0 && Para.n > 0 && Para.F > 0) { CalType = 6; return true; }
                     Para.INFO = "只能有一个未知参数！";
@@ -99,7 +99,7 @@ namespace 弹簧设计
                 else
                 {
                     if (Para.h > 0 && Para.F > 0) { if (Para.Sy > 0 || Para.Sx > 0) { CalType = 2; return true; } }
-                    if (Para.R > 0 && Para.F > 0) { if (Para.Sy > 0 || Para.Sx > 0) { CalType = 3; return true; } }
+                    if (Para.R > 0 && Para.F > 0) { if (Para.Sy > 0 || Para.Sx > 0) { CalType = 4; return true; } }
                     if (Para.R > 0 && Para.h > 0) { if (Para.Sy > 0 || Para.Sx > 0) { CalType = 5; return true; } }
                     if (Para.R > 0 && Para.h > 0 && Para.F > 0) { CalType = 6; return true; }
                     Para.INFO = "只能有一个未知参数！";
@@ -123,7 +123,7 @@ namespace 弹簧设计
                 else
                 {
                     if (Para.h > 0 && Para.F > 0 && Para.Sx > 0) { CalType = 2; return true; }
-                    if (Para.R > 0 && Para.F > 0 && Para.Sx > 0) { CalType = 3; return true; }
+                    if (Para.R > 0 && Para.F > 0 && Para.Sx > 0) { CalType = 4; return true; }
                     if (Para.R > 0 && Para.h > 0 && Para.Sx > 0) { CalType = 5; return true; }
                     if (Para.R > 0 && Para.h > 0 && Para.F > 0) { CalType = 6; return true; }
                     Para.INFO = "只能有一个未知参数！";
@@ -145,7 +145,7 @@ namespace 弹簧设计
                 else
                 {
                     if (Para.h > 0 && Para.F > 0 && Para.Sy > 0) { CalType = 2; return true; }
-                    if (Para.R > 0 && Para.F > 0 && Para.Sy > 0) { CalType = 3; return true; }
+                    if (Para.R > 0 && Para.F > 0 && Para.Sy > 0) { CalType = 4; return true; }
                     if (Para.R > 0 && Para.h > 0 && Para.Sy > 0) { CalType = 5; return true; }
                     if (Para.R > 0 && Para.h > 0 && Para.F > 0) { CalType = 6; return true; }
                     Para.INFO = "只能有一个未知参数！";
@@ -168,7 +168,7 @@ namespace 弹簧设计
                 else
                 {
                     if (Para.h > 0 && Para.F > 0 && Para.Sx > 0) { CalType = 1; return true; }
-                    if (Para.L > 0 && Para.F > 0 && Para.Sx > 0) { CalType = 3; return true; }
+                    if (Para.L > 0 && Para.F > 0 && Para.Sx > 0) { CalType = 4; return true; }
                     if (Para.L > 0 && Para.h > 0 && Para.Sx > 0) { CalType = 5; return true; }
                     if (Para.L > 0 && Para.h > 0 && Para.F > 0) { CalType = 6; return true; }
                     Para.INFO = "只能有一个未知参数！";
@@ -194,7 +194,7 @@ namespace 弹簧设计
                 {
                     if (Para.R > 0 && Para.h > 0 && Para.F > 0 && Para.Sy > 0) { CalType = 1; return true; }
                     if (Para.L > 0 && Para.h > 0 && Para.F > 0 && Para.Sy > 0) { CalType = 2; return true; }
-                    if (Para.L > 0 && Para.R > 0 && Para.F > 0 && Para.Sy > 0) { CalType = 3; return true; }
+                    if (Para.L > 0 && Para.R > 0 && Para.F > 0 && Para.Sy > 0) { CalType = 4; return true; }
                     if (Para.L > 0 && Para.R > 0 && Para.h > 0 && Para.Sy > 0) { CalType = 5; return true; }
                     if (Para.L > 0 && Para.R > 0 && Para.h > 0 && Para.F > 0) { CalType = 6; return true; }
                     Para.INFO = "只能有一个未知参数！";
@@ -771,12 +771,14 @@ namespace 弹簧设计
                 Para.Sigma = 6 * Para.F * Para.L / (Para.b * Para.h * Para.h);
                 Para.Fc = Para.b * Para.h * Para.h * Para.SigmaP / (6 * Para.L);
                 Para.Scx = 18 * Para.Fc * Math.Pow(Para.L, 3) / (Para.E * Para.b * Math.Pow(Para.h, 3));
+                Para.V = Para.L * Para.b * Para.h;
             }
             else
             {
                 Para.Sigma = Para.F * Para.L / (0.1 * Math.Pow(Para.h, 3));
                 Para.Fc = 0.1 * Math.Pow(Para.h, 3) * Para.SigmaP / Para.L;
                 Para.Scx = 96 * Para.Fc * Math.Pow(Para.L, 3) / (Math.PI * Para.E * Math.Pow(Para.h, 4));
+                Para.V = 0.25 * Math.PI * Para.L * Para.h * Para.h;
             }
             Para.Scy = 0;
             Para.Fp = Para.F / Para.Sx;
