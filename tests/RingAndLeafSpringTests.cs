@@ -6,7 +6,7 @@ namespace 弹簧设计.Tests
     // 环形弹簧与板弹簧的Calculation()
     public class RingAndLeafSpringTests
     {
-        // 外环60Si2MnA的许用应力取1000，内环取1300
+        // 60Si2MnA，许用应力取第二档：外环1000，内环1300
         static AS_Parameters Ring()
         {
             return new AS_Parameters
