@@ -1,3 +1,4 @@
+using System;
 using Xunit;
 
 namespace 弹簧设计.Tests
@@ -115,6 +116,20 @@ namespace 弹簧设计.Tests
             Assert.Equal(349.61, p.Sigma, 2);
             Assert.Equal("0.27～0.61", p.Rw);
             Assert.Null(p.INFO);
+        }
+
+        [Theory]
+        [InlineData(22, 3, 1.1395)]   // b1/b2 = 0.55，介于0.6与0.5之间
+        [InlineData(2, 0.5, 1.4455)]  // b1/b2 = 0.05，介于0.1与表末0之间
+        public void Slot_factor_is_interpolated_between_its_table_neighbours(double d, double b1, double C)
+        {
+            BSC_Parameters p = new BSC_Parameters { D = 80, Dm = 40, d = d, t = 2, L0 = 4, b1 = b1, Z = 6, E = 206000, Nu = 0.3, SigmaS = 1500 };
+            BellevilleSpring_Cao spring = new BellevilleSpring_Cao(p);
+            Assert.True(spring.Calculation());
+            p = spring.Para;
+            // Sc = 碟簧部分的压平变形 + 开槽部分变形，后者与C成正比
+            double slot = Math.Pow(p.Dm - p.d, 3) * (1 - p.Nu * p.Nu) * p.Fc / (2 * p.E * Math.Pow(p.t, 3) * p.b2 * p.Z);
+            Assert.Equal(C, (p.Sc - (1 - p.d / p.D) * p.H / (1 - p.Dm / p.D)) / slot, 9);
         }
 
         [Fact]

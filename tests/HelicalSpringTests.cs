@@ -157,6 +157,40 @@ namespace 弹簧设计.Tests
         }
 
         [Fact]
+        public void Life_above_the_lower_stress_ratio_reads_its_Goodman_band()
+        {
+            CS_Parameters c = CS();
+            c.d = 3; c.D = 18; c.n = 10; c.F1 = 163; c.F2 = 391;
+            c = Calc(c);
+            // Gama1 = 0.20，Gama2 = 0.48 在b6与b7之间
+            Assert.Equal("2.69E4(耐疲劳钢丝)", c.Life);
+        }
+
+        [Fact]
+        public void A_working_length_under_solid_length_is_dropped_when_H0_comes_from_H1()
+        {
+            CS_Parameters c = CS();
+            c.d = 3; c.D = 18; c.n = 10; c.F2 = 200; c.H1 = 40; c.H2 = 30;
+            c = Calc(c);
+            Assert.Contains("工作载荷长度F2应大于压并长度！", c.INFO);
+            Assert.Equal(0, c.F2);
+            Assert.Equal(0, c.H2);
+        }
+
+        [Fact]
+        public void A_travel_with_one_working_length_is_accepted()
+        {
+            CS_Parameters c = CS();
+            c.F1 = 100; c.F2 = 300; c.h = 20; c.H2 = 60;
+            c = Calc(c);
+            Assert.Equal(80.007, c.H1, 3);
+            Assert.Equal(90.01, c.H0);
+            ES_Parameters e = ES();
+            e.F1 = 50; e.F2 = 150; e.h = 20; e.H2 = 80;
+            Assert.Equal(80, Calc(e).H2);
+        }
+
+        [Fact]
         public void A_design_without_load_is_refused()
         {
             CS_Parameters c = CS();

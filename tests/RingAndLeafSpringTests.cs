@@ -127,6 +127,9 @@ namespace 弹簧设计.Tests
             p = Ring();
             p.F2 = 150000;
             Assert.Contains("请输入最大变形S2或内外环对数n0。", Calc(p, false).INFO);
+            p = Ring();
+            p.n0 = 10;
+            Assert.Contains("请输入最大载荷F2或最大变形S2。", Calc(p, false).INFO);
         }
 
         [Fact]

@@ -81,7 +81,7 @@ namespace 弹簧设计
             double n;
             double S;
             // F2 with n0 fixes S2. F2 with S2 fixes n and replaces F2 from the stiffness formula.
-            // S2 with n0 fixes F2. With neither F2 nor S2 positive, no branch runs.
+            // S2 with n0 fixes F2. With neither F2 nor S2 positive, a parameter is missing.
             if (Para.F2 > 0)
             {
                 Para.Sigma1 = Para.F2 / (Math.PI * Para.A1 * tan1);//最大接触应力                            
@@ -128,6 +128,12 @@ namespace 弹簧设计
                     Para.INFO += "请输入最大载荷F2或内外环对数n0。" + Environment.NewLine;
                     return false;
                 }
+            }
+            else
+            {
+                Para.INFO += "缺少参数！" + Environment.NewLine;
+                Para.INFO += "请输入最大载荷F2或最大变形S2。" + Environment.NewLine;
+                return false;
             }
             Para.S2 = Round2(Para.S2);
             Para.F2 = Round2(Para.F2);

@@ -234,12 +234,11 @@ namespace 弹簧设计
             K2 = 2 * Math.Pow(Para.DDm, 2) / (Para.DDm - 1);
             K3 = 2 - 2 * (1 / Math.Log(Para.DDm) - 1 / (Para.DDm - 1));
 
-            // Linear interpolation in the C table at the first entry not above b1b2. It reads
-            // entry i + 1, so the match must come before the last entry. If nothing matches, C
-            // keeps its prior value.
-            for (int i = 0; i < 弹簧参数.BSC_b1b2.Length; ++i)
+            // Linear interpolation in the C table between entry i and the next entry i + 1,
+            // the first one not above b1b2. If nothing matches, C keeps its prior value.
+            for (int i = 0; i < 弹簧参数.BSC_b1b2.Length - 1; ++i)
             {
-                if (Para.b1b2 >= 弹簧参数.BSC_b1b2[i])
+                if (Para.b1b2 >= 弹簧参数.BSC_b1b2[i + 1])
                 {
                     C = (弹簧参数.BSC_C[i + 1] - 弹簧参数.BSC_C[i]) * (Para.b1b2 - 弹簧参数.BSC_b1b2[i]) / (弹簧参数.BSC_b1b2[i + 1] - 弹簧参数.BSC_b1b2[i]) + 弹簧参数.BSC_C[i];
                     break;
@@ -381,9 +380,8 @@ namespace 弹簧设计
         {
             if (Para.Rou > 0)
             {
-                // A is the cone angle from sin A = 2L/(D - d). Math.Asin returns NaN when 2L
-                // exceeds D - d.
-                double A = Math.Asin(2 * Para.L / (Para.D - Para.d));
+                // A is the cone angle from tan A = 2L/(D - d).
+                double A = Math.Atan(2 * Para.L / (Para.D - Para.d));
                 double R = Para.D / 2;
                 double r = Para.Dm / 2;
                 // Annulus from Dm to D, divided by cos A for the slanted cone.

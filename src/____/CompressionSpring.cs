@@ -30,8 +30,8 @@ namespace 弹簧设计
             }
             if (Para.h > 0)
             {
-                // A given travel must agree with H1 - H2 to within 0.001.
-                if ((Para.H1 > 0 || Para.H2 > 0) && Math.Abs(Para.h - (Para.H1 - Para.H2)) > 0.001)
+                // A given travel must agree with H1 - H2 to within 0.001 when both lengths are given.
+                if (Para.H1 > 0 && Para.H2 > 0 && Math.Abs(Para.h - (Para.H1 - Para.H2)) > 0.001)
                 {
                     Para.INFO += "输入工作行程与由工作载荷长度计算的行程不一致！" + Environment.NewLine;
                     return false;
@@ -786,7 +786,7 @@ namespace 弹簧设计
                     }
                     else if (IsH1)
                     {
-                        if (Para.F2 > Para.Hb)
+                        if (Para.H0 - Para.S2 > Para.Hb)
                         {
                             Para.H2 = Para.H0 - Para.S2;
                         }

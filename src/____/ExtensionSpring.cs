@@ -24,9 +24,9 @@ namespace 弹簧设计
                 Const.Swap(ref Para.H1, ref Para.H2);
             if (Para.h > 0 )
             {
-                // When a stroke and working lengths are both given, they must agree within 0.001
+                // When a stroke and both working lengths are given, they must agree within 0.001
                 // mm.
-                if ( (Para.H1 > 0 || Para.H2 > 0) && Math.Abs(Para.h - (Para.H2 - Para.H1)) > 0.001)
+                if ( Para.H1 > 0 && Para.H2 > 0 && Math.Abs(Para.h - (Para.H2 - Para.H1)) > 0.001)
                 {
                     Para.INFO += "输入工作行程与由工作载荷长度计算的行程不一致！" + Environment.NewLine;
                     return false;

@@ -366,8 +366,8 @@ namespace 弹簧设计
             #endregion
             string message;
 
-            // Checked first, so any Gama2 above 0.45 reports under 1E4 regardless of the b values.
-            if (Gama2 > 0.45)
+            // Checked first, so any Gama2 above the upper band limit b8 reports under 1E4.
+            if (Gama2 > b8)
             {
                 message = "<1E4(耐疲劳钢丝)";
             }

@@ -355,6 +355,13 @@ namespace 弹簧设计
             double T = Para.T2 * 参数设置.lamda1;
             if (!TryCalc(T))
             {
+                if (3 == Para.Head)
+                {
+                    Para.n = Para.n * 2;
+                    Para.T1 = Para.T1 * 2;
+                    Para.T2 = Para.T2 * 2;
+                    Para.Tp = Para.Tp * 2;
+                }
                 return false;
             }
             Para.D1 = Para.D - Para.d;
@@ -584,7 +591,7 @@ namespace 弹簧设计
             double Gama5 = CalcB(0.619, Para.Gama1);
             double Gama6 = CalcB(0.658, Para.Gama1);
             double Gama7 = CalcB(0.7, Para.Gama1);
-            if (Para.Gama2 > 0.7)
+            if (Para.Gama2 > Gama7)
             {
                 Para.Life = "<1E4(耐疲劳钢丝)";
                 return;
