@@ -44,15 +44,11 @@ namespace 弹簧设计
             // both are positive.
             if (Para.F1 > 0 && Para.F2 > 0 && Para.F1 > Para.F2)
             {
-                double swap = Para.F1;
-                Para.F1 = Para.F2;
-                Para.F2 = swap;
+                Const.Swap(ref Para.F1, ref Para.F2);
             }
             if (Para.S1 > 0 && Para.S2 > 0 && Para.S1 > Para.S2)
             {
-                double swap = Para.S1;
-                Para.S1 = Para.S2;
-                Para.S2 = swap;
+                Const.Swap(ref Para.S1, ref Para.S2);
             }
         }
         /// <summary>

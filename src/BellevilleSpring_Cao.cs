@@ -109,15 +109,11 @@ namespace 弹簧设计
             // Sorting first keeps index 1 as the smaller working point and index 2 as the larger.
             if (Para.S1 > Para.S2)
             {
-                double temp = Para.S1;
-                Para.S1 = Para.S2;
-                Para.S2 = temp;
+                Const.Swap(ref Para.S1, ref Para.S2);
             }
             if (Para.F1 > Para.F2)
             {
-                double temp = Para.F1;
-                Para.F1 = Para.F2;
-                Para.F2 = temp;
+                Const.Swap(ref Para.F1, ref Para.F2);
             }
             // A given deflection takes precedence over a given load. A value past the flat point
             // is clamped to Fc and Sc with a message, and the calculation goes on.
