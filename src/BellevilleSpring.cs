@@ -238,7 +238,7 @@ namespace 弹簧设计
             {
                 // Steps S up by st_len while the load error keeps falling, and stops at the first
                 // rise.
-                double F1, F=Double.MaxValue; ;
+                double F1, F=Double.MaxValue;
                 Para.S = 0;
                 while (Para.S <= Para.hp)
                 {
@@ -271,15 +271,14 @@ namespace 弹簧设计
             }
             else
             {
-                // These locals hide the fields of the same name; this.temp2 below is the shared
-                // denominator set in Calculation.
-                double temp1 = -4 * Para.E * Para.tp * K4 * S;
-                double temp2 = Para.hp / Para.tp - S / (2 * Para.tp);
-                Para.SigmaOM = 3 * temp1 / (this.temp2 * Math.PI);
-                Para.Sigma1 = temp1 * (K4 * K2 * temp2 + K3) / this.temp2;
-                Para.Sigma2 = temp1 * (K4 * K2 * temp2 - K3) / this.temp2;
-                Para.Sigma3 = temp1 * (K4 * (K2 - 2 * K3) * temp2 - K3) / (this.temp2 * Para.C);
-                Para.Sigma4 = temp1 * (K4 * (K2 - 2 * K3) * temp2 + K3) / (this.temp2 * Para.C);
+                // temp2 is the shared denominator set in Calculation.
+                double Temp = -4 * Para.E * Para.tp * K4 * S;
+                double Temp2 = Para.hp / Para.tp - S / (2 * Para.tp);
+                Para.SigmaOM = 3 * Temp / (temp2 * Math.PI);
+                Para.Sigma1 = Temp * (K4 * K2 * Temp2 + K3) / temp2;
+                Para.Sigma2 = Temp * (K4 * K2 * Temp2 - K3) / temp2;
+                Para.Sigma3 = Temp * (K4 * (K2 - 2 * K3) * Temp2 - K3) / (temp2 * Para.C);
+                Para.Sigma4 = Temp * (K4 * (K2 - 2 * K3) * Temp2 + K3) / (temp2 * Para.C);
             }
         }
 
