@@ -174,10 +174,10 @@ namespace 弹簧设计
         {
             // Para.E is scaled in place, so each call on the same Para scales it again.
             Para.E *= Para.Kt;
-            int test_num = 0;
-            double test_d = 0;
-            double test_D = 0;
-            double test_n = 0;
+            int i_times = 0;
+            double d_old = 0;
+            double D_old = 0;
+            double n_old = 0;
             //创建临时变量
             double d = Para.d;
             double D = Para.D;
@@ -235,7 +235,7 @@ namespace 弹簧设计
                         }
                         else
                         {
-                            double test = C;
+                            double C_old = C;
                             // Repeats until Set_C returns the same C twice in a row. Nothing else
                             // bounds this inner loop.
                             do
@@ -245,11 +245,11 @@ namespace 弹簧设计
                                 d = Math.Pow(32 * K * T / (Math.PI * Para.SigmaP), 1.0 / 3);
                                 HelicalSpring.Spring_d_Round(ref d, Para.Round_d, Para.Round_d_Y);
                                 Set_C(ref C, d);
-                                if (C == test)
+                                if (C == C_old)
                                 {
                                     break;
                                 }
-                                test = C;
+                                C_old = C;
                                 K = Calc_K(C);
                             }
                             while (true);
@@ -279,17 +279,17 @@ namespace 弹簧设计
                 }
                 else
                 {
-                    double test = C;
+                    double C_old = C;
                     do
                     {
                         d = Math.Pow(32 * K * T / (Math.PI * Para.SigmaP), 1.0 / 3);
                         HelicalSpring.Spring_d_Round(ref d, Para.Round_d, Para.Round_d_Y);
                         Set_C(ref C, d);
-                        if (C == test)
+                        if (C == C_old)
                         {
                             break;
                         }
-                        test = C;
+                        C_old = C;
                         K = Calc_K(C);
                     }
                     while (true);
@@ -309,21 +309,21 @@ namespace 弹簧设计
                 }
                 Para.Rm = 材料数据.FindRm(Para.Material, Para.Hard, d) * Para.Ks;
                 Para.SigmaP = Para.Rm * 材料数据.FindTaoP("TS", Para.LoadType, Para.Material);
-                // test_num > 0 skips the comparison on the first pass, which has no previous
+                // i_times > 0 skips the comparison on the first pass, which has no previous
                 // values.
-                if (test_num > 0 && Math.Abs(test_d - d) < 0.01 && Math.Abs(test_D - D) < 0.01 && Math.Abs(test_n - n) < 0.01)
+                if (i_times > 0 && Math.Abs(d_old - d) < 0.01 && Math.Abs(D_old - D) < 0.01 && Math.Abs(n_old - n) < 0.01)
                 {
                     break;
                 }
-                test_d = d;
-                test_D = D;
-                test_n = n;
-                test_num++;
+                d_old = d;
+                D_old = D;
+                n_old = n;
+                i_times++;
             }
-            while (test_num != 1000);
+            while (i_times != 1000);
 
             // Reaching 1000 passes means no convergence. Para keeps its input dimensions.
-            if (test_num == 1000)
+            if (i_times == 1000)
             {
                 MessageBox.Show("迭代达到最大次数1000，计算失败！！！", "警告");
                 return false;
