@@ -501,7 +501,7 @@ namespace 弹簧设计
                     // scaled G and E and the last Rm, but not the new d, D or n.
                     if (i_times == 1000)
                     {
-                        System.Windows.Forms.MessageBox.Show("迭代达到最大次数1000，计算失败！！！", "警告");
+                        MessageBox.Show("迭代达到最大次数1000，计算失败！！！", "警告");
                         return false;
                     }
                 }
