@@ -279,20 +279,20 @@ namespace 弹簧设计
             // Steps x up from 0 by st_len and stops at the first step where the error no longer
             // falls, so it returns the first local minimum; resolution is st_len.
             double x = 0;
-            double flag = 0;
-            double y = double.MaxValue;
+            double error = 0;
+            double minError = double.MaxValue;
             while (x <= Para.H)
             {
                 // Same load formula as CalcF_By_S1; the two must change together.
-                flag = Math.Abs(F - Para.E * Math.Pow(Para.t, 3) * K1 * (1 - Para.Dm / Para.D) / ((1 - Math.Pow(Para.Nu, 2)) * Math.Pow(Para.D, 2) * (1 - Para.d / Para.D)) * x
+                error = Math.Abs(F - Para.E * Math.Pow(Para.t, 3) * K1 * (1 - Para.Dm / Para.D) / ((1 - Math.Pow(Para.Nu, 2)) * Math.Pow(Para.D, 2) * (1 - Para.d / Para.D)) * x
                 * (1 + (Para.Ht - x / Para.t) * (Para.Ht - x / (2 * Para.t))));
-                if (!(flag < y))
+                if (!(error < minError))
                 {
                     break;
                 }
                 else
                 {
-                    y = flag;
+                    minError = error;
                     x += 参数设置.st_len;
                 }
             }
@@ -319,17 +319,17 @@ namespace 弹簧设计
             // Each step calls CalcS_By_F, which runs its own search, so cost grows with the square
             // of H/st_len. The result is not clamped to H.
             double x = 0;
-            double flag = 0;
-            double y = double.MaxValue;
+            double error = 0;
+            double minError = double.MaxValue;
             while (x <= Para.H)
             {
-                flag = Math.Abs(S - CalcS_By_F(CalcF_By_S1(x)));
-                if (!(flag < y))
+                error = Math.Abs(S - CalcS_By_F(CalcF_By_S1(x)));
+                if (!(error < minError))
                 {                    
                     break;
                 }
                 else {
-                    y = flag;
+                    minError = error;
                     x += 参数设置.st_len;
                 }
             }
